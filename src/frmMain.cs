@@ -185,8 +185,7 @@ namespace Snippets_Generator_for_SQL_Server
             {
                 MessageBox.Show(ex.Message, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The form is cleared only after a successful write, so a failed save keeps the
-                // user's input. The exception is rethrown after the message is shown.
-                throw;
+                // user's input.
             }
         }
 
@@ -381,7 +380,7 @@ namespace Snippets_Generator_for_SQL_Server
         //'Generate Snippet' on File menu.
         private void mnItemGenerateSnippet_Click(object sender, EventArgs e)
         {
-            // Shares the button's handler, including its checks and the rethrow on a failed write.
+            // Shares the button's handler, including its checks and its message on a failed write.
             btnGenSnippet_Click(sender, e);
         }
 
@@ -572,9 +571,6 @@ namespace Snippets_Generator_for_SQL_Server
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Snippets Generator v2.2 - Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Rethrown after the message, so the exception still leaves this handler once the
-                // user has seen it.
-                throw;
             }
         }
  
