@@ -36,6 +36,15 @@ namespace Snippets_Generator_for_SQL_Server.Tests
             Box("txtSnippetCode").Text = code;
         }
 
+        void AssertCleared()
+        {
+            foreach (string box in new[] { "txtTitle", "txtDescription", "txtAuthor", "txtSnippetCode" })
+            {
+                Assert.Equal("", Box(box).Text);
+            }
+            Assert.Equal(0, SnippetType.SelectedIndex);
+        }
+
         List<string> Generate(string path)
         {
             Driver.Field<SaveFileDialog>(main, "dlgSaveFile").FileName = path;
@@ -63,11 +72,7 @@ namespace Snippets_Generator_for_SQL_Server.Tests
             string text = File.ReadAllText(path);
             Assert.Contains("<Title>A &amp; B</Title>", text);
             Assert.Contains("<![CDATA[SELECT name\r\nFROM sys.databases]]>", text);
-            foreach (string box in new[] { "txtTitle", "txtDescription", "txtAuthor", "txtSnippetCode" })
-            {
-                Assert.Equal("", Box(box).Text);
-            }
-            Assert.Equal(0, SnippetType.SelectedIndex);
+            AssertCleared();
         }
 
         [Fact]
@@ -152,11 +157,7 @@ namespace Snippets_Generator_for_SQL_Server.Tests
 
             Driver.Call(main, "mnItemNewSnippet_Click");
 
-            foreach (string box in new[] { "txtTitle", "txtDescription", "txtAuthor", "txtSnippetCode" })
-            {
-                Assert.Equal("", Box(box).Text);
-            }
-            Assert.Equal(0, SnippetType.SelectedIndex);
+            AssertCleared();
             Assert.Equal(0, Tabs.SelectedIndex);
         }
 

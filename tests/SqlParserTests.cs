@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,20 +23,20 @@ namespace Snippets_Generator_for_SQL_Server.Tests
             using (frmMain main = new frmMain())
             {
                 TextBox code = Driver.Field<TextBox>(main, "txtSnippetCode");
+                //Puts the text into the code box, presses Parse and returns the messages shown.
+                Func<string, List<string>> parse = text =>
+                {
+                    code.Text = text;
+                    return Driver.Answering(main, () => Driver.Call(main, "btnParseSQL_Click"));
+                };
 
-                code.Text = "SELECT * FROM";
-                string report = Assert.Single(Driver.Answering(main, () => Driver.Call(main, "btnParseSQL_Click")));
+                string report = Assert.Single(parse("SELECT * FROM"));
                 Assert.StartsWith("Parser has found 1 syntax errors:", report);
                 Assert.Contains(new SqlParser().Parse("SELECT * FROM")[0], report);
 
-                code.Text = "";
-                Assert.Equal(new[] { "There is no code to be parsed." }, Driver.Answering(main, () => Driver.Call(main, "btnParseSQL_Click")));
-
-                code.Text = "'SELECT 1'";
-                Assert.Equal(new[] { "The parser does not parse dynamic SQL." }, Driver.Answering(main, () => Driver.Call(main, "btnParseSQL_Click")));
-
-                code.Text = "SELECT name FROM sys.databases";
-                Assert.Equal(new[] { "SQL code successfully parsed." }, Driver.Answering(main, () => Driver.Call(main, "btnParseSQL_Click")));
+                Assert.Equal(new[] { "There is no code to be parsed." }, parse(""));
+                Assert.Equal(new[] { "The parser does not parse dynamic SQL." }, parse("'SELECT 1'"));
+                Assert.Equal(new[] { "SQL code successfully parsed." }, parse("SELECT name FROM sys.databases"));
             }
         }
     }
