@@ -138,16 +138,17 @@ namespace Snippets_Generator_for_SQL_Server
             // the two exact forms the Open Snippet check looks for.
             xmlExpression += "<Code Language=\"SQL\"><![CDATA[";
             // The code sits inside the CDATA section, so it is written as typed, without the
-            // escaping the header fields get.
-            xmlExpression += txtSnippetCode.Text;
+            // escaping the header fields get. Only a "]]>" in the code, which would end the
+            // section, is split across two CDATA sections; Open Snippet joins them again.
+            xmlExpression += txtSnippetCode.Text.Replace("]]>", "]]]]><![CDATA[>");
             xmlExpression += "]]></Code></Snippet></CodeSnippet></CodeSnippets>";                
 
             //Display Save As... dialog box and specify all valid extensions that will be accepted.
             dlgSaveFile.Filter = "snippet files (*.snippet)|*.snippet";
             dlgSaveFile.Title = "Snippets Generator - Export Snippet";
             // The dialog's result is ignored, and cancelling leaves FileName as it was. The empty
-            // check below therefore relies on FileName being cleared after every save and on New
-            // Snippet.
+            // check below therefore relies on FileName being cleared after every save, good or
+            // failed, and on New Snippet.
             dlgSaveFile.ShowDialog(this);
 
             //Make sure that a snippet name has been provided by the end-user.
@@ -185,7 +186,8 @@ namespace Snippets_Generator_for_SQL_Server
             {
                 MessageBox.Show(ex.Message, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The form is cleared only after a successful write, so a failed save keeps the
-                // user's input.
+                // user's input. FileName is cleared, so a cancelled dialog next time writes nothing.
+                dlgSaveFile.FileName = "";
             }
         }
 
@@ -398,6 +400,7 @@ namespace Snippets_Generator_for_SQL_Server
             dlgOpenFile.ShowDialog();
 
             String nodeName = "";
+            XmlTextReader codeSnippetReader = null;
 
             //Make sure a file name has been provided by the end-user.
             if (dlgOpenFile.FileName.ToString().Equals("")) { return; }
@@ -433,7 +436,7 @@ namespace Snippets_Generator_for_SQL_Server
                 //If it is a .Snippet file, then load its content and display to the user.
                 if (isValidCDATA == true)
                 {
-                    XmlTextReader codeSnippetReader = new XmlTextReader(snippetFile);
+                    codeSnippetReader = new XmlTextReader(snippetFile);
                     // With no resolver, the reader does not fetch external DTDs or entities named
                     // in the file.
                     codeSnippetReader.XmlResolver = null;
@@ -540,12 +543,12 @@ namespace Snippets_Generator_for_SQL_Server
                     xmlOutput = xmlLine.Substring(xmlLine.IndexOf("![CDATA[") + 8, xmlLine.Length - (xmlLine.IndexOf("![CDATA[") + 8));
                     // The line above starts 8 characters after "![CDATA[" begins, since 8 is that
                     // marker's length; e.g. a marker at index 120 puts the code at index 128. This
-                    // line then keeps everything before the first "]]>", which ends the CDATA
-                    // section.
-                    xmlOutput = xmlOutput.Substring(0, xmlOutput.IndexOf("]]>"));
+                    // line then keeps everything before the last "]]>", which ends the CDATA
+                    // section, and joins a "]]>" that Generate Snippet split in two.
+                    xmlOutput = xmlOutput.Substring(0, xmlOutput.LastIndexOf("]]>")).Replace("]]]]><![CDATA[>", "]]>");
 
                     //Remove the first empty line (if neccessary).
-                    if (xmlOutput[0].Equals('\r'))
+                    if (xmlOutput.Length > 0 && xmlOutput[0].Equals('\r'))
                     {
                         xmlOutput = xmlOutput.Substring(1, xmlOutput.Length - 1);
                     }
@@ -564,12 +567,16 @@ namespace Snippets_Generator_for_SQL_Server
                 {
                     //Display an error message, if user has selected an invalid snippet file.
                     MessageBox.Show(this, "Invalid file. Please specify a valid SQL Server snippet file.", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    dlgOpenFile.FileName = "";
                 }
             }
 
             //Deal with any exceptions that occur at runtime.
             catch (Exception ex)
             {
+                //Release the snippet file and forget its name, so a cancelled dialog next time opens nothing.
+                if (codeSnippetReader != null) { codeSnippetReader.Close(); }
+                dlgOpenFile.FileName = "";
                 MessageBox.Show(ex.Message, "Snippets Generator v2.2 - Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -675,13 +682,13 @@ namespace Snippets_Generator_for_SQL_Server
             }
 
             String fullFileName = fileNames.GetValue(0).ToString();
-            // GetExtension includes the dot, e.g. "report.sql" gives ".sql". It is compared
-            // case-sensitively with the two allowed values.
+            // GetExtension includes the dot, e.g. "report.sql" gives ".sql". It is compared with
+            // the two allowed values whatever its case, so ".SQL" is allowed too.
             String extension = Path.GetExtension(fileNames.GetValue(0).ToString());
             String sqlLine = "";
             
             //Only .txt  and .sql files are allowed to be dragged and dropped in the textbox.
-            if (extension.Equals(".txt") || extension.Equals(".sql"))
+            if (extension.Equals(".txt", StringComparison.OrdinalIgnoreCase) || extension.Equals(".sql", StringComparison.OrdinalIgnoreCase))
             {
                 //Initially, make sure that textbox txtSnippetCode is cleared.
                 txtSnippetCode.Text = "";
