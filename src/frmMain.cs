@@ -515,7 +515,7 @@ namespace Snippets_Generator_for_SQL_Server
                     codeSnippetReader.Close();
 
                     //Variables used for string manipulation.
-                    String xmlOutput = ""; ;
+                    String xmlOutput = "";
                     String xmlLine = "";
                     String xmlInput = "";
                     // The file is read a second time as plain text to reach the CDATA content.
@@ -536,7 +536,7 @@ namespace Snippets_Generator_for_SQL_Server
                     {
                         //Make sure to Dispose variable StreamReader.
                         if (snippetFileReader != null)
-                            ((IDisposable)snippetFileReader).Dispose();
+                            snippetFileReader.Dispose();
                     }
 
                     //Strip away XML tags. Keep only Codesnippet's content.
