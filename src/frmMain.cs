@@ -336,8 +336,8 @@ namespace Snippets_Generator_for_SQL_Server
         //Allow users to use the Enter key to move to the Next Field (and not select a newline character) when in 'Title' box.
         private void txtTitle_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter arrives as a carriage return, char 13.
-            if (e.KeyChar == (char)13)
+            // Enter arrives as a carriage return, the char value of Keys.Enter (13).
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Moves forward to the next tab stop without wrapping past the last control, so
                 // Title leads to Description, then Author, then the type box. Handled keeps the
@@ -350,7 +350,7 @@ namespace Snippets_Generator_for_SQL_Server
         //Allow users to use the Enter key to move to the Next Field (and not select a newline character) when in 'Description' box.
         private void txtDescription_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.SelectNextControl(txtDescription, true, true, true, false);
                 e.Handled = true;
@@ -360,7 +360,7 @@ namespace Snippets_Generator_for_SQL_Server
         //Allow users to use the Enter key to move to the Next Field (and not select a newline character) when in 'Author' box.
         private void txtAuthor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.SelectNextControl(txtAuthor, true, true, true, false);
                 e.Handled = true;
